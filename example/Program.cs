@@ -1,4 +1,5 @@
-// Does the game's part: calls AdsManager in the order a game's scripts would.
+// Does the game's part: calls AdsManager in the order a game's scripts would, starting with Init.
+AdsManager.Init();
 AdsManager.RequestBanner();
 AdsManager.hideBanner();
 AdsManager.showBanner();
@@ -6,8 +7,7 @@ AdsManager.showBanner();
 // With no interstitial yet, this only starts a load.
 AdsManager.ShowADS_FULL();
 
-// An interstitial has now been requested, so this initializes MobileAds.
-AdsManager.Init();
+// The interstitial has loaded, so this shows it.
 AdsManager.ShowADS_FULL();
 
 // Within 45 seconds of the last full ad, this shows nothing.

@@ -14,12 +14,12 @@ public class AdsManager : MonoBehaviour
 
     public static void Init()
     {
-        if (isInit)
+        if (!isInit)
         {
             string appId = "YOUR_ADMOB_APP_ID";
             // Initializing the MobileAds
             MobileAds.Initialize(appId);
-            isInit = false;
+            isInit = true;
         }
 
     }

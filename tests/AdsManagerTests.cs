@@ -40,14 +40,12 @@ public class AdsManagerTests
     }
 
     [Fact]
-    public void InitRunsOnlyAfterAnInterstitialIsRequested()
+    public void InitRunsOnceAtStartup()
     {
         AdsManager.isInit = false;
-        Assert.Equal("", Output(AdsManager.Init));
-
-        AdsManager.RequestInterstitial();
         Assert.Equal("MobileAds initialized with app id YOUR_ADMOB_APP_ID\n", Output(AdsManager.Init));
-        Assert.False(AdsManager.isInit);
+        Assert.True(AdsManager.isInit);
+        Assert.Equal("", Output(AdsManager.Init));
     }
 
     [Fact]
